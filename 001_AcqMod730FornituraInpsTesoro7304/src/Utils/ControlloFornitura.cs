@@ -708,6 +708,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils
                         ControlloImporti(item.ImportiTrattenere);
                         ControlloImporti(item.ImportiRimborsare, sogliaImpCredito, sogliaImpCreditoAddiz);
                         ControlloImporti(item.Conguaglio, item.ImportiTrattenere, item.ImportiRimborsare);
+                        ControlloImporti(item.Conguaglio, sogliaImpCredito);
                     }
                     else
                     {

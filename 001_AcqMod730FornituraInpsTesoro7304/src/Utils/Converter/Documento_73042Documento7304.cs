@@ -5,7 +5,6 @@ using AutoMapper;
 using System.Xml.XPath;
 
 using AcqMod730.FornituraInpsTesoro7304.DTO;
-using AcqMod730.FornituraInpsTesoro7304.DAO;
 using AcqMod730.DataContracts2017;
 using System.Globalization;
 
@@ -198,7 +197,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
 
                 // The record is marked as a cancellation only when the flag is both specified and
                 // equal to 1.
-                dest.ANNULLAMENTO = (source.AltriDati.AnnullamentoSpecified && source.AltriDati.Annullamento == 1) ? "1" : "0";
+                dest.ANNULLAMENTO = (source.AltriDati.AnnullamentoSpecified && (int)source.AltriDati.Annullamento == 1) ? "1" : "0";
             }
 
 
