@@ -8,7 +8,7 @@ using System.Security.Cryptography.Pkcs;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace welvidex
 {

@@ -135,7 +135,7 @@ namespace welvidex
                     String info = String.Format("\r\nRiscontrate {0} dichiarazioni nella fornitura di cui:\r\n", fornitura.TotaleDocumenti);
                     foreach (TipoFornitura tf in testataInps.TipiFornitura)
                     {
-                        switch (tf.IDFORNITURA)
+                        switch (tf.INTEGRATIVO)
                         {
                             case "1": // Integrativo
                                 tipo = "Integrativo di tipo '1'";
