@@ -248,6 +248,18 @@ namespace welvidex.Tests
                 Settings.Default.CodiceFiscaleINPS = prima;
                 parametri.Close();
             }
+
+            // Salva keeps the settings, the ones still at their defaults too, from a first save on.
+            foreach (string config in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+                if (config.Contains("welvidex.Tests"))
+                    File.Delete(config);
+            Settings salvate = new Settings();
+            salvate.CartellaFile = cartella;
+            salvate.Save();
+            Assert.Equal("10", salvate.NumMaxDichiarazioniErrate);
+            salvate = new Settings();
+            Assert.Equal(cartella, salvate.CartellaFile);
+            Assert.Equal(4000, salvate.SogliaImpCredito);
         }
 
         [Fact]
