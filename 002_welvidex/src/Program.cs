@@ -34,11 +34,21 @@ namespace welvidex
         }
 
         /// <summary>
-        /// apre un file con il programma che il sistema gli associa
+        /// apre un file con il programma che il sistema gli associa (xdg-open sotto Linux)
         /// </summary>
         public static void startProcess(string percorso)
         {
-            Process.Start(new ProcessStartInfo(percorso) { UseShellExecute = true });
+            try
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + percorso + "\"");
+                else
+                    Process.Start(new ProcessStartInfo(percorso) { UseShellExecute = true });
+            }
+            catch (Exception ex)
+            {
+                messaggio("Impossibile aprire il file:\r\n" + percorso + "\r\n" + ex.Message);
+            }
         }
     }
 }
