@@ -186,6 +186,34 @@ namespace welvidex.Tests
         }
 
         [Fact]
+        public void P6_SignWithSmartCardThroughDike()
+        {
+            string cartellaProgetto = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(cartellaProgetto, "stubs", "dike.exe")))
+                cartellaProgetto = Path.GetDirectoryName(cartellaProgetto.TrimEnd(Path.DirectorySeparatorChar));
+            Settings.Default.pathDike = Path.Combine(cartellaProgetto, "stubs", "dike.exe");
+            Environment.SetEnvironmentVariable("DIKE_STUB_HOME", Path.Combine(cartella, "dike"));
+            try
+            {
+                TabFileItem fi = Aggiungi(Supply.Header("1") + Supply.Doc("AAA"));
+                Controlla(fi);
+                byte[] b7c = File.ReadAllBytes(fi.nomeCompleto);
+                Assert.True(Forniture.firmaDaSmartCard(fi, cartella));
+                AssertFirmato(fi, b7c);
+
+                // Not compressed: Dike finds no .zip.b7c and its reason lands in the file's log.
+                TabFileItem nonCompresso = Aggiungi(Supply.Header("1") + Supply.Doc("BBB"));
+                Assert.False(Forniture.firmaDaSmartCard(nonCompresso, cartella));
+                nonCompresso.flushLog();
+                Assert.Contains("File da firmare non trovato", Log(nonCompresso));
+            }
+            finally
+            {
+                Settings.Default.pathDike = "";
+            }
+        }
+
+        [Fact]
         public void P1_P3_ListsSurviveRestartAndRemove()
         {
             TabFileItem a = Aggiungi(Supply.Header("1") + Supply.Doc("AAA"));
