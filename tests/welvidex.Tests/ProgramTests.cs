@@ -56,21 +56,21 @@ namespace welvidex.Tests
             return File.ReadAllText(Path.Combine(Settings.Default.CartellaDestinazione, fi.md5 + ".log"));
         }
 
-        static string Openssl(string dir, string args)
+        static void Openssl(string dir, string args)
         {
             Process p = Process.Start(new ProcessStartInfo("openssl", args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true });
             string err = p.StandardError.ReadToEnd();
             p.WaitForExit();
             Assert.True(p.ExitCode == 0, err);
-            return Path.Combine(dir, "firma.pfx");
         }
 
         /// <summary>A self-signed PFX in the form Mono reads.</summary>
         string Pfx(string password)
         {
             Openssl(cartella, "req -x509 -newkey rsa:2048 -nodes -keyout k.pem -out c.pem -days 30 -subj /CN=welvidex-test" + Path.GetRandomFileName().Substring(0, 5));
-            return Openssl(cartella, "pkcs12 -export -inkey k.pem -in c.pem -out firma.pfx -passout pass:" + password
+            Openssl(cartella, "pkcs12 -export -inkey k.pem -in c.pem -out firma.pfx -passout pass:" + password
                 + " -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
+            return Path.Combine(cartella, "firma.pfx");
         }
 
         static void AssertFirmato(TabFileItem fi, byte[] b7c)
