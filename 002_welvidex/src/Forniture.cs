@@ -280,6 +280,8 @@ namespace welvidex
             // An existing file is never overwritten. A free numbered name such as
             // "dati_0001.zip.b7c" is picked instead.
             dstFileName = FileManager.RinominaFile(dstFileName);
+            // The same for the zip, so that the file tested and wrapped below is the one written.
+            zipFileName = FileManager.RinominaFile(zipFileName);
             fi.numeroErrori = 0;
             try
             {
@@ -358,13 +360,14 @@ namespace welvidex
             if (String.IsNullOrEmpty(cartellaDest))
                 cartellaDest = fi.percorso;
             String sourceFileName = Path.GetFileName(fi.nomeOriginale);
-            String zipFileName = Path.Combine(cartellaDest, Path.ChangeExtension(sourceFileName, ".zip.b7c"));
-            dstFileName = Path.Combine(cartellaDest, Path.ChangeExtension(sourceFileName, ".zip.b7c.p7m"));
+            // The wrapped file is the one that compression wrote, which may carry a numbered name.
+            String zipFileName = fi.nomeCompleto;
+            dstFileName = Path.Combine(cartellaDest, Path.GetFileName(zipFileName) + ".p7m");
             Boolean result = true;
             String pathDike = Properties.Settings.Default.pathDike;
             try
             {
-                // When the configured program does not exist, nothing runs and no error is logged.
+                // When the configured program does not exist, nothing runs and the file fails.
                 if (File.Exists(pathDike))
                 {
                     String dikeLogPath = Path.Combine(pathDati, "DikeLog");
@@ -384,6 +387,7 @@ namespace welvidex
                     // Blocks the UI thread until the signing program exits.
                     p.WaitForExit();
                     Int32 r = p.ExitCode;
+                    p.Close();
                     // A zero exit code is not enough: the expected output file must also exist.
                     if (r != 0 || !File.Exists(dstFileName))
                     {
@@ -397,6 +401,11 @@ namespace welvidex
                         fi.addError(err);
                         result = false;
                     }
+                }
+                else
+                {
+                    fi.addError("Programma di firma non trovato: " + pathDike);
+                    result = false;
                 }
             }
             catch (Exception ex)

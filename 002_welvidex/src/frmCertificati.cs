@@ -100,6 +100,7 @@ namespace welvidex
                 do
                 {
                     rpt = true;
+                    errmsg = "";
                     try
                     {
                         // A blank or whitespace-only password is never tried. The constructor
@@ -129,9 +130,8 @@ namespace welvidex
                         errmsg = "Impossibile importare il certificato.\r\n" + ex.Message;
                     }
                 } while (!rpt);
-				// cert stays null when every attempt threw, so the last error is shown once after
-				// the loop.
-				if (cert == null)
+				// The error of the last attempt, if any, is shown once after the loop.
+				if (errmsg != "")
 					Program.messaggio(errmsg);
 			}
 		}

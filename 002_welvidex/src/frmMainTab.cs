@@ -869,7 +869,8 @@ namespace welvidex
             DataGridView dgv = null;
 
             // The selected count is stored in a different counter for each operation. The final
-            // summary reads it from there as the number checked, confirmed or signed.
+            // summary reads it from there as the number checked, confirmed or signed (for signing,
+            // with the signed files added back).
             switch (operazione)
             {
                 case operazioni.controlla:
@@ -1066,14 +1067,15 @@ namespace welvidex
                                 // whole loop runs on the UI thread.
                                 Application.DoEvents();
                                 // The abandon question is asked only during a check, because only
-                                // the check button clears PreparazioneInCorso. Declining lets the
-                                // loop continue with the next row.
+                                // the check button clears PreparazioneInCorso. Declining sets the
+                                // flag again and lets the loop continue with the next row.
                                 if (!Forniture.PreparazioneInCorso && operazione == operazioni.controlla)
                                 {
                                     if (Program.domanda("Confermi l'abbandono dell'operazione?"))
                                     {
                                         break;
                                     }
+                                    Forniture.PreparazioneInCorso = true;
                                 }
                             }
                         }
@@ -1126,7 +1128,7 @@ namespace welvidex
                             else
                                 if (operazione == operazioni.firma)
                                 {
-                                    messaggioAlFinale += string.Format("Confermate {0} forniture:\r\n\r\n", filesConLePezze);
+                                    messaggioAlFinale += string.Format("Confermate {0} forniture:\r\n\r\n", filesConLePezze + filesFirmati);
                                     messaggioAlFinale += string.Format(" - forniture firmate = {0}\r\n", filesFirmati);
                                     Program.messaggio(messaggioAlFinale);
                                     tabFiles.SelectedIndex = (filesConLePezze > 0 ? 3 : (Properties.Settings.Default.GestioneFirma && Properties.Settings.Default.GestioneFirmaUser && filesFirmati > 0 ? 4 : 3));

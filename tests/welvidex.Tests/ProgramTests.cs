@@ -89,6 +89,9 @@ namespace welvidex.Tests
             TabFileItem avvisi = Aggiungi(Supply.Header("1") + Supply.Doc("AAA", Supply.Ordinario(500)));
             TabFileItem pulita = Aggiungi(Supply.Header("1") + Supply.Doc("AAA"));
             string originale = File.ReadAllText(pulita.nomeOriginale);
+            // A zip of the same name already stands in the destination folder.
+            string altroZip = Path.Combine(Settings.Default.CartellaDestinazione, Path.ChangeExtension(pulita.nome, ".zip"));
+            File.WriteAllText(altroZip, "altro");
 
             foreach (TabFileItem fi in lista.items[(int)StatoTabFileItem.daControllare].ToList())
                 Controlla(fi, 400);
@@ -111,6 +114,7 @@ namespace welvidex.Tests
             Directory.CreateDirectory(estratti);
             FileManager.UnZip(zip, estratti);
             Assert.Equal(originale, File.ReadAllText(Path.Combine(estratti, pulita.nome)));
+            Assert.Equal("altro", File.ReadAllText(altroZip));
         }
 
         [Fact]
@@ -201,11 +205,29 @@ namespace welvidex.Tests
                 Assert.True(Forniture.firmaDaSmartCard(fi, cartella));
                 AssertFirmato(fi, b7c);
 
-                // Not compressed: Dike finds no .zip.b7c and its reason lands in the file's log.
-                TabFileItem nonCompresso = Aggiungi(Supply.Header("1") + Supply.Doc("BBB"));
-                Assert.False(Forniture.firmaDaSmartCard(nonCompresso, cartella));
-                nonCompresso.flushLog();
-                Assert.Contains("File da firmare non trovato", Log(nonCompresso));
+                // A wrapped file of the same name is left from an earlier run: the numbered one is signed.
+                TabFileItem numerato = Aggiungi(Supply.Header("1") + Supply.Doc("CCC"));
+                File.WriteAllText(Path.Combine(Settings.Default.CartellaDestinazione, Path.ChangeExtension(Path.GetFileName(numerato.nomeOriginale), ".zip.b7c")), "vecchio");
+                Controlla(numerato);
+                b7c = File.ReadAllBytes(numerato.nomeCompleto);
+                Assert.True(Forniture.firmaDaSmartCard(numerato, cartella));
+                AssertFirmato(numerato, b7c);
+
+                // The .zip.b7c is gone: Dike finds nothing to sign and its reason lands in the file's log.
+                TabFileItem rimosso = Aggiungi(Supply.Header("1") + Supply.Doc("BBB"));
+                Controlla(rimosso);
+                File.Delete(rimosso.nomeCompleto);
+                Assert.False(Forniture.firmaDaSmartCard(rimosso, cartella));
+                rimosso.flushLog();
+                Assert.Contains("File da firmare non trovato", Log(rimosso));
+
+                // No signing program at the configured path: the file fails with a reason.
+                TabFileItem senzaDike = Aggiungi(Supply.Header("1") + Supply.Doc("DDD"));
+                Controlla(senzaDike);
+                Settings.Default.pathDike = Path.Combine(cartella, "dike.exe");
+                Assert.False(Forniture.firmaDaSmartCard(senzaDike, cartella));
+                senzaDike.flushLog();
+                Assert.Contains(Settings.Default.pathDike, Log(senzaDike));
             }
             finally
             {
