@@ -100,7 +100,6 @@ namespace welvidex
                 do
                 {
                     rpt = true;
-                    errmsg = "";
                     try
                     {
                         // A blank or whitespace-only password is never tried. The constructor
@@ -130,8 +129,9 @@ namespace welvidex
                         errmsg = "Impossibile importare il certificato.\r\n" + ex.Message;
                     }
                 } while (!rpt);
-				// The error of the last attempt, if any, is shown once after the loop.
-				if (errmsg != "")
+				// cert stays null when every attempt threw, so the last error is shown once after
+				// the loop.
+				if (cert == null)
 					Program.messaggio(errmsg);
 			}
 		}
