@@ -94,7 +94,6 @@ namespace welvidex
                 // Only the first 4096 bytes at most are sniffed. The cap also keeps the cast to
                 // Int32 in range for large files.
                 Int32 cbSize = (Int32)Math.Min(new FileInfo(nomeFile).Length, 4096);
-                if (cbSize > 4096) cbSize = 4096;
                 FileStream fs = File.OpenRead(nomeFile);
                 Byte[] buffer = new Byte[cbSize];
                 fs.Read(buffer, 0, cbSize);

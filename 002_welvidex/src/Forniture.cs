@@ -359,7 +359,6 @@ namespace welvidex
             String cartellaDest = Properties.Settings.Default.CartellaDestinazione;
             if (String.IsNullOrEmpty(cartellaDest))
                 cartellaDest = fi.percorso;
-            String sourceFileName = Path.GetFileName(fi.nomeOriginale);
             // The wrapped file is the one that compression wrote, which may carry a numbered name.
             String zipFileName = fi.nomeCompleto;
             dstFileName = Path.Combine(cartellaDest, Path.GetFileName(zipFileName) + ".p7m");

@@ -207,7 +207,7 @@ namespace welvidex.Tests
 
                 // A wrapped file of the same name is left from an earlier run: the numbered one is signed.
                 TabFileItem numerato = Aggiungi(Supply.Header("1") + Supply.Doc("CCC"));
-                File.WriteAllText(Path.Combine(Settings.Default.CartellaDestinazione, Path.ChangeExtension(Path.GetFileName(numerato.nomeOriginale), ".zip.b7c")), "vecchio");
+                File.WriteAllText(Path.Combine(Settings.Default.CartellaDestinazione, Path.ChangeExtension(numerato.nome, ".zip.b7c")), "vecchio");
                 Controlla(numerato);
                 b7c = File.ReadAllBytes(numerato.nomeCompleto);
                 Assert.True(Forniture.firmaDaSmartCard(numerato, cartella));
