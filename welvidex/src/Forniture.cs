@@ -24,33 +24,33 @@ namespace welvidex
         public class ValidaFileEventArgs : EventArgs
         {
             #region [ private ]
-            private string n;
-            private long   o;
-            private StatiValidaFile p;
-            private object q;
+            private string nomeFile;
+            private long   numeroDichiarazione;
+            private StatiValidaFile stato;
+            private object argomento;
             #endregion
 
             #region [ public ]
             #region [ accessors ]
             public String NomeFile
             {
-                get { return this.n; }
-                set { this.n = value; }
+                get { return this.nomeFile; }
+                set { this.nomeFile = value; }
             }
             public Int64 NumeroDichiarazione
             {
-                get { return this.o; }
-                set { this.o = value; }
+                get { return this.numeroDichiarazione; }
+                set { this.numeroDichiarazione = value; }
             }
             public StatiValidaFile Stato
             {
-                get { return this.p; }
-                set { this.p = value; }
+                get { return this.stato; }
+                set { this.stato = value; }
             }
             public Object Argomento
             {
-                get { return this.q; }
-                set { this.q = value; }
+                get { return this.argomento; }
+                set { this.argomento = value; }
             }
             #endregion
             #region [ constructors ]
@@ -92,14 +92,14 @@ namespace welvidex
         /// Starts false. The caller must set it to true before ValidaFile, or a file with more than
         /// 100 returns stops at the first check as if stopped by hand.
         /// </summary>
-        private static bool m = false;
+        private static bool preparazioneInCorso = false;
         /// <summary>
         /// Abilita lo stop della preparazione del file. Aggiungendo un flag nell'if al ciclo principale per ogni 100 cicli viene rallentata molto la funzione.
         /// </summary>
         public static bool PreparazioneInCorso
         {
-            get { return m; }
-            set { m = value; }
+            get { return preparazioneInCorso; }
+            set { preparazioneInCorso = value; }
         }
         /// <summary>
         /// Returns true only when neither the header nor any return has errors or warnings.
