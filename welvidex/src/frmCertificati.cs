@@ -93,13 +93,13 @@ namespace welvidex
 				string filename = dlgOpenFile.FileName;
 				X509Certificate2 cert = null;
 				string pwd = "";
-                // rpt is false only after a CryptographicException when the user confirms the
-                // password dialog. The loop then retries with the new password. Cancel or any
+                // esciDaWhile is false only after a CryptographicException when the user confirms
+                // the password dialog. The loop then retries with the new password. Cancel or any
                 // other exception ends the loop.
-                bool rpt = true;
+                bool esciDaWhile = true;
                 do
                 {
-                    rpt = true;
+                    esciDaWhile = true;
                     try
                     {
                         // A blank or whitespace-only password is never tried. The constructor
@@ -121,14 +121,14 @@ namespace welvidex
                         if (f.mostra(pwd) == DialogResult.OK)
                         {
                             pwd = f.password;
-                            rpt = false;
+                            esciDaWhile = false;
                         }
                     }
                     catch (Exception ex)
                     {
                         errmsg = "Impossibile importare il certificato.\r\n" + ex.Message;
                     }
-                } while (!rpt);
+                } while (!esciDaWhile);
 				// cert stays null when every attempt threw, so the last error is shown once after
 				// the loop.
 				if (cert == null)
@@ -172,12 +172,12 @@ namespace welvidex
 					else
 					{
 						string pwd = "";
-                        bool rpt = true;
+                        bool esciDaWhile = true;
                         // Same retry rule as the import: a confirmed password dialog repeats the
                         // load, and cancel leaves cert null with msgCertificato set.
                         do
                         {
-                            rpt = true;
+                            esciDaWhile = true;
                             try
                             {
                                 if (string.IsNullOrWhiteSpace(pwd))
@@ -192,14 +192,14 @@ namespace welvidex
                                 if (f.mostra(pwd) == DialogResult.OK)
                                 {
                                     pwd = f.password;
-                                    rpt = false;
+                                    esciDaWhile = false;
                                 }
                             }
                             catch (Exception ex)
                             {
                                 msgCertificato = "Impossibile utilizzare il certificato nel file indicato.\r\n" + ex.Message;
                             }
-                        } while (!rpt);
+                        } while (!esciDaWhile);
 					}
 				}
 			}

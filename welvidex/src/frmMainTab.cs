@@ -35,7 +35,7 @@ namespace welvidex
         {
             try
             {
-                Forniture.ValidaFileChangedEventHandler += FileManager_ValidaFileChangedEventHandler;
+                Forniture.ValidaFileChangedEventHandler += Forniture_ValidaFileChangedEventHandler;
 
                 string pathFileJson = getPathDati();
 
@@ -438,7 +438,7 @@ namespace welvidex
         /// <summary>
         /// gestisce l'evento di avanzamento della validazione dei file
         /// </summary>
-        private void FileManager_ValidaFileChangedEventHandler(object sender, EventArgs e)
+        private void Forniture_ValidaFileChangedEventHandler(object sender, EventArgs e)
         {
             Forniture.ValidaFileEventArgs arg = (Forniture.ValidaFileEventArgs)e;
 
@@ -749,16 +749,16 @@ namespace welvidex
             else
             {
                 // trasforma il bottone Avvia in Annulla
-                string bntdescr = btnAvvia.Text;
-                // The original caption is saved in bntdescr and restored at 699 once
-                // elaboraForniture returns, because the run happens inside this click handler.
+                string btnDescr = btnAvvia.Text;
+                // The original caption is saved in btnDescr and restored once elaboraForniture
+                // returns, because the run happens inside this click handler.
                 btnAvvia.Text = "Arresta";
                 Forniture.PreparazioneInCorso = true;
 
                 elaboraForniture(operazioni.controlla);
 
                 Forniture.PreparazioneInCorso = false;
-                btnAvvia.Text = bntdescr;
+                btnAvvia.Text = btnDescr;
             }
         }
 
@@ -983,19 +983,19 @@ namespace welvidex
                             lblFornitura.Text = string.Format("Fornitura {0} di {1}", filesDaElaborare - ri, filesDaElaborare);
                             dgv.Rows[ri].Selected = true;
                             TabFileItem fi = (TabFileItem)dgv.Rows[ri].DataBoundItem;
-                            // bole carries the outcome of each step into the next one. It starts
+                            // esito carries the outcome of each step into the next one. It starts
                             // true so that signing, which has no check or compression step, still
                             // reaches the signing branch.
-                            bool bole = true;
+                            bool esito = true;
 
                             if (!logFilesSelezionati || fi.selezionato)
                             {
                                 if (operazione == operazioni.controlla)
                                 {
                                     // The assignment inside the condition is deliberate. The
-                                    // validation result is kept in bole so that compression and
+                                    // validation result is kept in esito so that compression and
                                     // signing are skipped for a file that did not pass.
-                                    if (bole = Forniture.ValidaFile(fi, codINPS, sogliaImpc, sogliaImpcAddiz))
+                                    if (esito = Forniture.ValidaFile(fi, codINPS, sogliaImpc, sogliaImpcAddiz))
                                     {
                                         lista.ChangeItemStatus(fi, StatoTabFileItem.daFirmare);
                                     }
@@ -1033,9 +1033,9 @@ namespace welvidex
 
                                 // Compression runs for check and confirm, never for signing. Files
                                 // on the to-sign tab are expected to be compressed already.
-                                if (bole && operazione != operazioni.firma)
+                                if (esito && operazione != operazioni.firma)
                                 {
-                                    if (bole = Forniture.comprimiFile(fi))
+                                    if (esito = Forniture.comprimiFile(fi))
                                     {
                                         filesConLePezze++;
                                         lista.ChangeItemStatus(fi, StatoTabFileItem.daFirmare);
@@ -1043,13 +1043,13 @@ namespace welvidex
                                 }
                                 prbFiles.PerformStep();
 
-                                if (bole && logFirmaAbilitata)
+                                if (esito && logFirmaAbilitata)
                                 {
                                     if (flagDikeCmd)
-                                        bole = Forniture.firmaDaSmartCard(fi, getPathDati());
+                                        esito = Forniture.firmaDaSmartCard(fi, getPathDati());
                                     else
-                                        bole = Forniture.firmaFile(fi, cert);
-                                    if (bole)
+                                        esito = Forniture.firmaFile(fi, cert);
+                                    if (esito)
                                     {
                                         filesFirmati++;
                                         // A signed file was counted as to-sign when it was
