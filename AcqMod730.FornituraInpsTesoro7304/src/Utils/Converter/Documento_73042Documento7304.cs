@@ -197,7 +197,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
 
                 // The record is marked as a cancellation only when the flag is both specified and
                 // equal to 1.
-                dest.ANNULLAMENTO = (source.AltriDati.AnnullamentoSpecified && (int)source.AltriDati.Annullamento == 1) ? "1" : "0";
+                dest.ANNULLAMENTO = (source.AltriDati.AnnullamentoSpecified && source.AltriDati.Annullamento == Annullamento_730_3_Type.Si) ? "1" : "0";
             }
 
 
@@ -245,7 +245,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                         // ItemElementName tells which element Item came from. That decides whether
                         // the one settlement amount is stored as a debit or as a credit; the other
                         // total is not assigned.
-                        if (ord.Conguaglio.ItemElementName == (ItemChoiceType)(1))
+                        if (ord.Conguaglio.ItemElementName == ItemChoiceType.Trattenere)
                         {
                             dest.TOTLUGLIODEB = (Int32.TryParse(ord.Conguaglio.Item, out outInt)) ? outInt : 0;
                         }
