@@ -50,7 +50,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.DTO
         public string Indirizzo = "";
 
         /// <summary>
-        /// Numero dello Statccivico indicato nella residenza del sostituto di imposta
+        /// Numero civico indicato nella residenza del sostituto di imposta
         /// </summary>
         public string NumCivico = "";
 

@@ -18,15 +18,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils
 			this.XmlResolver = null;
 		}
 
-		#region SoggettoAssFiscale
-
-		public override string NamespaceURI
-		{
-			get
-			{
-				return base.NamespaceURI;
-			}
-		}
+		#region Nomi dei nodi
 
 		public override string LocalName
 		{

@@ -144,12 +144,12 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                 dest.CODFISCALE = (source.DatiAnagraficiDichiarante.CFDichiarante != null) ? source.DatiAnagraficiDichiarante.CFDichiarante : "";
                 dest.COGNOME = (source.DatiAnagraficiDichiarante.Cognome != null) ? source.DatiAnagraficiDichiarante.Cognome : "";
                 dest.NOME = (source.DatiAnagraficiDichiarante.Nome != null) ? source.DatiAnagraficiDichiarante.Nome : "";
-                dest.SESSO = (source.DatiAnagraficiDichiarante.Sesso.ToString() != null) ? source.DatiAnagraficiDichiarante.Sesso.ToString() : "";
+                dest.SESSO = source.DatiAnagraficiDichiarante.Sesso.ToString();
                 // The birth date must be exactly day, month, year with no separators. "03071980"
                 // gives 3 July 1980; anything else, or a missing date, gives DateTime.MinValue.
                 dest.DATANASCITA = (source.DatiAnagraficiDichiarante.DataNascita != null && DateTime.TryParseExact(source.DatiAnagraficiDichiarante.DataNascita, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out outDateTime)) ? outDateTime : DateTime.MinValue;
                 dest.COMUNENASCITA = (source.DatiAnagraficiDichiarante.ComuneNascita != null) ? source.DatiAnagraficiDichiarante.ComuneNascita : "";
-                dest.PROVINCIANASCITA = (source.DatiAnagraficiDichiarante.ProvinciaNascita != null) ? source.DatiAnagraficiDichiarante.ProvinciaNascita.ToString() : "";
+                dest.PROVINCIANASCITA = (source.DatiAnagraficiDichiarante.ProvinciaNascita != null) ? source.DatiAnagraficiDichiarante.ProvinciaNascita : "";
             }
 
             // soggetto fiscale

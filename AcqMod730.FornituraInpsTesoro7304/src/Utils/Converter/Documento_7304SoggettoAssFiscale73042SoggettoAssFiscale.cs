@@ -68,7 +68,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
             {
                 // soggetto assistenza fiscale di tipo CAF
                 d.TipoSoggetto = TipoSoggettoAssFiscale.CAF;
-                AcqMod730.DataContracts2017.Documento_7304SoggettoAssFiscale7304DatiCaf7304 item = (Documento_7304SoggettoAssFiscale7304DatiCaf7304)s.Item;
+                Documento_7304SoggettoAssFiscale7304DatiCaf7304 item = (Documento_7304SoggettoAssFiscale7304DatiCaf7304)s.Item;
                 d.CodiceFiscale = item.CFCaf != null ? item.CFCaf : "";
                 d.Denominazione = item.DenominazioneCaf != null ? item.DenominazioneCaf : "";
                 d.NumeroAlbo = item.NumeroAlbo != null ? item.NumeroAlbo : "";
@@ -89,7 +89,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
             {
                 // soggetto assistenza fiscale di tipo PROFESSIONISTA
                 d.TipoSoggetto = TipoSoggettoAssFiscale.PROF;
-                AcqMod730.DataContracts2017.Documento_7304SoggettoAssFiscale7304DatiProfessionista7304 item = (Documento_7304SoggettoAssFiscale7304DatiProfessionista7304)s.Item;
+                Documento_7304SoggettoAssFiscale7304DatiProfessionista7304 item = (Documento_7304SoggettoAssFiscale7304DatiProfessionista7304)s.Item;
                 d.CodiceFiscale = item.CFProfessionista != null ? item.CFProfessionista : "";
                 // Surname and name are joined with one space and then trimmed. For example, a null
                 // surname with name "Anna" gives "Anna", and a surname "Rossi" with a null name
@@ -104,7 +104,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
             {
                 // soggetto assistenza fiscale di tipo ASSOCIAZIONE
                 d.TipoSoggetto = TipoSoggettoAssFiscale.ASS;
-                AcqMod730.DataContracts2017.Documento_7304SoggettoAssFiscale7304DatiAssociazione7304 item = (Documento_7304SoggettoAssFiscale7304DatiAssociazione7304)s.Item;
+                Documento_7304SoggettoAssFiscale7304DatiAssociazione7304 item = (Documento_7304SoggettoAssFiscale7304DatiAssociazione7304)s.Item;
                 d.CodiceFiscale = item.CFAssociazione != null ? item.CFAssociazione : "";
                 d.Denominazione = item.DenominazioneAssociazione != null ? item.DenominazioneAssociazione : "";
 

@@ -60,9 +60,9 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                 return d;
 
 
-            // The explicit null check is redundant with "is", which is already false for null. An
-            // Item that is null or of another type ends in INDEFINITO.
-            if (s.Item != null && s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiCaf7304)
+            // "is" is false for a null Item, so an Item that is null or of another type ends in
+            // INDEFINITO.
+            if (s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiCaf7304)
             {
                 // soggetto assistenza fiscale di tipo CAF
                 d.TipoSoggetto = TipoSoggettoAssFiscale.CAF;
@@ -83,7 +83,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                 }
 
             }
-            else if (s.Item != null && s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiProfessionista7304)
+            else if (s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiProfessionista7304)
             {
                 // soggetto assistenza fiscale di tipo PROFESSIONISTA
                 d.TipoSoggetto = TipoSoggettoAssFiscale.PROF;
@@ -97,7 +97,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                 if (item.DomicilioProf != null)
                     AvvaloraDomicilioFiscale(item.DomicilioProf, ref d);
             }
-            else if (s.Item != null && s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiAssociazione7304)
+            else if (s.Item is FornituraInps7304IntestazioneSoggettoAssFiscale7304DatiAssociazione7304)
             {
                 // soggetto assistenza fiscale di tipo ASSOCIAZIONE
                 d.TipoSoggetto = TipoSoggettoAssFiscale.ASS;

@@ -43,7 +43,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
             d.CodiceFiscale = s.CodiceFiscale != null ? s.CodiceFiscale : "";
 
             // An Item of any other type leaves Denominazione empty.
-            if (s.Item != null && s.Item is Sostituto_TypeDatiAnagraficiPF)
+            if (s.Item is Sostituto_TypeDatiAnagraficiPF)
             {
                 Sostituto_TypeDatiAnagraficiPF item = (Sostituto_TypeDatiAnagraficiPF)s.Item;
                 // Surname and name are joined with a space and trimmed. For example, a null
@@ -51,7 +51,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
                 d.Denominazione = ((item.Cognome != null ? item.Cognome : "")
                                    + (item.Nome != null ? " " + item.Nome : "")).Trim();
             }
-            else if (s.Item != null && s.Item is string)
+            else if (s.Item is string)
             {
                 string item = (string)s.Item;
                 d.Denominazione = item;
