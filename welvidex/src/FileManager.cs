@@ -123,9 +123,7 @@ namespace welvidex
         {
             try
             {
-                X509Certificate x509Ceriticate1 = X509Certificate.CreateFromSignedFile(nomeFile);
-                X509Certificate2 x509Ceriticate2 = new X509Certificate2(x509Ceriticate1);
-                return x509Ceriticate2;
+                return new X509Certificate2(X509Certificate.CreateFromSignedFile(nomeFile));
             }
             catch (Exception ex)
             {

@@ -206,7 +206,7 @@ namespace welvidex
                             // counted but not listed.
                             if (articoliErrati > articoliErratiMax)
                             {
-                                fi.addInfo(String.Format("\r\nIl controllo è stato interrotto perchè superato il limite massimo di dichiarazioni errate."));
+                                fi.addInfo("\r\nIl controllo è stato interrotto perchè superato il limite massimo di dichiarazioni errate.");
                                 break;
                             }
                             foreach (String s in dichiarazione.Errors)
@@ -240,7 +240,7 @@ namespace welvidex
             {
                 // Any exception from reading the file, including one from the constructor, becomes
                 // a logged error and a false result.
-                fi.addInfo(String.Format("\r\nRiscontrati errori nella fornitura.\r\n"));
+                fi.addInfo("\r\nRiscontrati errori nella fornitura.\r\n");
                 err = true;
                 fi.addError(ex.Message);
             }

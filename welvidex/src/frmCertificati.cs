@@ -40,13 +40,13 @@ namespace welvidex
             // to disk only by Settings.Default.Save().
             dlgOpenFile.InitialDirectory = Settings.Default.CartellaCertificati;
             dlgOpenFile.Filter = "File PFX|*.pfx";
-            dlgOpenFile.Title = string.Format("INPS :: Seleziona il certificato da utilizzare");
+            dlgOpenFile.Title = "INPS :: Seleziona il certificato da utilizzare";
             dlgOpenFile.Multiselect = false;
 
             if (dlgOpenFile.ShowDialog() == DialogResult.OK)
             {
                 txtCertificateName.Text = dlgOpenFile.FileName;
-                welvidex.Properties.Settings.Default.CartellaCertificati = System.IO.Path.GetDirectoryName(dlgOpenFile.FileName);
+                Settings.Default.CartellaCertificati = Path.GetDirectoryName(dlgOpenFile.FileName);
             }
             
         }
@@ -65,7 +65,7 @@ namespace welvidex
 			// 1 means pfx file and 2 means imported store certificate. Any other value, including
 			// 0 when the setting is unset, selects the smart card. btnSalva writes 3 for that
 			// case.
-			int tipoCertificato = welvidex.Properties.Settings.Default.TipoCertificato;
+			int tipoCertificato = Settings.Default.TipoCertificato;
 			if (tipoCertificato == 1)
 				rbtPfx.Checked = true;
 			else if (tipoCertificato == 2)
@@ -75,7 +75,7 @@ namespace welvidex
 
 			// The store certificate is stored by serial number. If no loaded certificate matches,
 			// for example because it was removed, the combo selection becomes null.
-			string seriale = welvidex.Properties.Settings.Default.CertificatoStore;
+			string seriale = Settings.Default.CertificatoStore;
 			if (!string.IsNullOrWhiteSpace(seriale))
 				cboCertificato.SelectedItem = certificatiImportati.FirstOrDefault(c => c.SerialNumber == seriale);
 		}
@@ -84,7 +84,7 @@ namespace welvidex
 		{
 			dlgOpenFile.InitialDirectory = Settings.Default.CartellaCertificati;
 			dlgOpenFile.Filter = "File PFX|*.pfx|File CER|*.cer|File P12|*.p12";
-			dlgOpenFile.Title = string.Format("Seleziona il certificato da importare");
+			dlgOpenFile.Title = "Seleziona il certificato da importare";
 			dlgOpenFile.Multiselect = false;
 
 			if (dlgOpenFile.ShowDialog() == DialogResult.OK)
@@ -278,7 +278,7 @@ namespace welvidex
             dlgOpenFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
             // The filter accepts only a file named dike.exe.
             dlgOpenFile.Filter = "dike.exe|dike.exe";
-            dlgOpenFile.Title = string.Format("Seleziona il percorso del software Dike");
+            dlgOpenFile.Title = "Seleziona il percorso del software Dike";
             dlgOpenFile.Multiselect = false;
 
             if (dlgOpenFile.ShowDialog() == DialogResult.OK)

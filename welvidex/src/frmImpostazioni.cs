@@ -55,8 +55,6 @@ namespace welvidex
             // On cancel the text box keeps its old value.
             if (dlgFolderBrowser.ShowDialog() == DialogResult.OK)
             {
-                string cartella = dlgFolderBrowser.SelectedPath;
-
                 if (sender == btnCartellaDestinazione)
                 {
                     // Assigning Text updates the bound setting through its OnPropertyChanged

@@ -346,7 +346,7 @@ namespace welvidex
                 else
                     e.Value = Properties.Resources.spazio;
 
-                dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = tip;
+                cell.ToolTipText = tip;
             }
         }
 
